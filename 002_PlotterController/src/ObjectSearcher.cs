@@ -1,0 +1,226 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// Finds the table area and objects in 640x480 webcam frames using per-pixel Bitmap access; every
+/// pixel loop assumes exactly that size.
+/// </summary>
+class ObjectSearcher
+{
+    unsafe static sbyte* scan_filename = null;
+    unsafe static sbyte* detect_filename = null;
+    unsafe static sbyte* file_config = null;
+
+    unsafe std.bv* foundedObject; //発見したオブジェクト
+    unsafe std.bv* candidates; //候補値
+
+    // デモ配置HPの絶対値
+    unsafe int* demobound = null;
+
+    public int offset_WebCamX = 0;
+    public int offset_WebCamY = 0;
+    public int offset_WebCamH = 0;
+
+    public int WsCordX = 0;
+    public int WsCordY = 0;
+    public int WsSizeX = 0;
+    public int WsSizeY = 0;
+
+    // isIn関数
+    private bool _isIn(int x, int y)
+    {
+        // Bounds match the fixed 640x480 frame size, not the bitmap's actual size.
+        if ((x >= 0 && x < 640) && (y >= 0 && y < 480))
+            return true;
+        else
+            return false;
+    }
+
+    // ワークスペースかそうじゃないかを再帰的に次々判断してくれる
+    private void _remove(Bitmap img,int x,int y,int xi,int yi)
+    {
+        // Recursion stops at the frame edge or at the first table-coloured pixel, so the fill
+        // advances only along rows and columns from its start corner.
+        if (!this._isIn(x, y)) return;
+        Color colorIn = img.GetPixel(x, y); // 走査中の画像
+        if (!this._isWorkSpace(colorIn)) //workspaceでなかったら
+        {
+            Color colorAlter = Color.White;
+            img.SetPixel(x, y, colorAlter);
+            // Each call recurses once per non-table pixel in both directions, so a large non-table
+            // region gives a very deep call stack.
+            _remove(img, x + xi, y, xi, yi);
+            _remove(img, x, y + yi, xi, yi);
+        }
+    }
+
+    //workspaceかどうかを判定してくれるやつ　ここでのworkspaceは灰色っぽい色
+    private bool _isWorkSpace(Color color)
+    {
+        // A pixel counts as table when its channel average exceeds 128 and blue exceeds 160; for
+        // example (150,150,170) averages 156 and qualifies.
+        if ((color.R + color.G + color.B) / 3 > 128 
+            && color.B > 160)
+            return true;
+        else
+            return false;
+    }
+
+    //2値化
+    private Color _ToBin(Color color)
+    {
+        // All three channels must exceed 128 to be white, so (200,200,100) becomes black.
+        if (color.R > 128
+            && color.G > 128
+            && color.B > 128)
+            return Color.White;
+        else
+            return Color.Black;
+    }
+
+    //近傍黒画素数ｆ(x,y)
+    private int _black(Bitmap img, int x, int y)
+    {
+        int sum = 0;
+
+        for (int i = -1; i < 2; i++)
+        {
+            for (int j = -1; j < 2; j++)
+            {
+                if (_isIn(x + i, y + j))
+                {
+                    // Both black and light-gray neighbours are counted, over the 3x3 window
+                    // including the centre, so the result ranges from 0 to 9 and is lower at the
+                    // frame edges.
+                    if (img.GetPixel(x + i, y + j).ToArgb() == Color.Black.ToArgb()) ++sum;
+                }
+                if (_isIn(x + i, y + j))
+                {
+                    if (img.GetPixel(x + i, y + j).ToArgb() == Color.LightGray.ToArgb()) ++sum;
+                }
+            }
+        }
+        return sum;
+    }
+
+    //ワークスペース以外の場所は除去してしまう
+    private void Remove(Bitmap img)
+    {
+        int radius = 25;
+        //四隅がワークスペースかどうかを判断して，そうでなかったらその周囲を削除の対象とする
+        var clrLeftUp = img.GetPixel(0, 0);
+        // Corner pixels act as seeds, and each fill moves inward from its own corner, hence the
+        // signs of the steps.
+        if(!this._isWorkSpace(clrLeftUp)) _remove(img, 0, 0, 1, 1);
+        var clrRightLower = img.GetPixel(639, 479);
+        if (!this._isWorkSpace(clrRightLower)) _remove(img, 639, 479, -1, -1);
+        var clrRightUpper = img.GetPixel(639, 0);
+        if (!this._isWorkSpace(clrRightUpper)) _remove(img, 639, 0, -1, 1);
+        var clrLeftLower = img.GetPixel(0, 479);
+        if (!this._isWorkSpace(clrLeftLower)) _remove(img, 0, 479, 1, -1);
+    }
+
+    //明るさの調整
+    private void Brightness(Bitmap img,int i)
+    {
+        for (int y = 0; y < 480; ++y)
+        {
+            for (int x = 0; x < 640; ++x)
+            {
+                Color colorIn = img.GetPixel(x, y);
+                int red, blue, green;
+                
+                // i is a percentage, so i = 20 scales each channel by 1.2, and 200 becomes 240;
+                // negative i darkens.
+                red = (int)(colorIn.R * (1 + i / (double)100));
+                green = (int)(colorIn.G * (1 + i / (double)100));
+                blue = (int)(colorIn.B * (1 + i / (double)100));
+
+                // Scaling can go above 255, which Color.FromArgb rejects; values are clamped here.
+                // A value of i below -100 would give negative channels, which are not clamped.
+                if (red > 255) red = 255;
+                if (green > 255) green = 255;
+                if (blue > 255) blue = 255;
+                Color colorAfter = Color.FromArgb(red, green, blue);
+                img.SetPixel(x, y, colorAfter);
+            }
+        }
+    }
+
+    //ぼかしを消した白黒
+    private void ToColorless(Bitmap img)
+    {
+        for (int y = 0; y < 480; ++y)
+        {
+            for (int x = 0; x < 640; ++x)
+            {
+                Color colorIn = img.GetPixel(x, y);
+                Color colorAfter = this._ToBin(colorIn);
+                img.SetPixel(x, y, colorAfter);
+            }
+        }
+    }
+
+    //画像中央の平均黒色を判別する
+    //21x21の平均黒色を返す
+    private Color IdentColor(Bitmap img)
+    {
+        int red = 0, green = 0, blue = 0;
+        // num starts at 1 so that an area with no black pixels divides by one and returns black,
+        // not a divide-by-zero; it also makes averages slightly low.
+        int num = 1;
+        // Rows 230 to 250 and columns 310 to 330 form the 21x21 block centred on pixel (320,240).
+        for (int j = 230; j < 251; ++j)
+        {
+            for (int i = 310; i < 331; ++i)
+            {
+                Color colorIn = img.GetPixel(i, j);
+                Color tmp = this._ToBin(colorIn);
+                if (tmp.ToArgb() == Color.Black.ToArgb())
+                {
+                    red += img.GetPixel(i, j).R;
+                    green += img.GetPixel(i, j).G;
+                    blue += img.GetPixel(i, j).B;
+                    num += 1;
+                }
+            }
+        }
+        return Color.FromArgb(red / num, green / num, blue / num);
+    }
+
+    private int distance(int x1, int y1, int x2, int y2)
+    {
+        int dis = (int)Module1.sqrt((x1 - x2) * (x1 - x2) + (y1 - y2) * (y1 - y2));
+        return dis;
+    }
+
+    public unsafe void Clear()
+    {
+        Module1.afs(candidates);
+        Module1.afs(foundedObject);
+    }
+
+    public unsafe bool isValid()
+    {
+        if (Module1.afo(foundedObject) == 0) return false;
+        else return true;
+    }
+
+    public unsafe int canNumber()
+    {
+        return (int)Module1.afo(candidates);
+    }
+
+    public unsafe string getObject(int i)//i番目の文字列を返す
+    {
+        // The uint cast turns negative i into a huge value, so negative indices fail the same
+        // check as ones past the end.
+        if ((uint)i > Module1.afo(foundedObject) - 1) return "ERROR";
+        return i.ToString() + " " + Module1.aed(*(int*)Module1.afp(foundedObject, (uint)i));
+    }
+
+    public unsafe int number()
+    {
+        return (int)Module1.afo(foundedObject);
+    }
+}
