@@ -457,7 +457,7 @@ namespace PlotterClient
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(194, 253);
             this.Controls.Add(this.button_haltall);
             this.Controls.Add(this.button_cubeGHome);
