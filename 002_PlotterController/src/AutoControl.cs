@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
@@ -19,4 +20,21 @@ class AutoControl
         p_box = _p_box;
     }
 
+    // All steps of the scan on the camera's picture; the result is shown in the picture box.
+    public void AutoScan()
+    {
+        Bitmap img = webcam.getImage();
+        for (int step = 1; step <= 4; step++)
+            img = os.DemoScan(img, step, "");
+        p_box.Image = img;
+    }
+
+    // All steps of the detect on the camera's picture; the result is shown in the picture box.
+    public void AutoDetect()
+    {
+        Bitmap img = webcam.getImage();
+        for (int step = 1; step <= 5; step++)
+            img = os.DemoDetect(img, step, "");
+        p_box.Image = img;
+    }
 }

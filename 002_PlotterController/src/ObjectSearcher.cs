@@ -26,6 +26,89 @@ class ObjectSearcher
     public int WsSizeX = 0;
     public int WsSizeY = 0;
 
+    public unsafe ObjectSearcher()
+    {
+        candidates = Module1.bv_alloc();
+        foundedObject = Module1.bv_alloc();
+    }
+
+    // Scan demo: 1 brighten, 2 remove what is not the table, 3 the box around what remains is the
+    // workspace (drawn in red), 4 black and white.
+    public Bitmap DemoScan(Bitmap img, int step, string text)
+    {
+        if (step == 1) Brightness(img, 20);
+        if (step == 2) Remove(img);
+        if (step == 3)
+        {
+            int minX = 640, minY = 480, maxX = -1, maxY = -1;
+            for (int y = 0; y < 480; ++y)
+            {
+                for (int x = 0; x < 640; ++x)
+                {
+                    if (img.GetPixel(x, y).ToArgb() == Color.White.ToArgb()) continue;
+                    if (x < minX) minX = x;
+                    if (x > maxX) maxX = x;
+                    if (y < minY) minY = y;
+                    if (y > maxY) maxY = y;
+                }
+            }
+            WsCordX = minX;
+            WsCordY = minY;
+            WsSizeX = maxX - minX + 1;
+            WsSizeY = maxY - minY + 1;
+            using (Graphics g = Graphics.FromImage(img))
+                g.DrawRectangle(Pens.Red, WsCordX, WsCordY, WsSizeX - 1, WsSizeY - 1);
+        }
+        if (step == 4) ToColorless(img);
+        return img;
+    }
+
+    // Detect demo: 1 brighten, 2 remove what is not the table, 3 black and white, 4 candidates (marked
+    // light gray), 5 the candidates inside the workspace of the last scan are the found objects (marked
+    // red).
+    public unsafe Bitmap DemoDetect(Bitmap img, int step, string text)
+    {
+        int radius = 25;
+        if (step == 1) Brightness(img, 20);
+        if (step == 2) Remove(img);
+        if (step == 3) ToColorless(img);
+        if (step == 4)
+        {
+            Clear();
+            for (int y = 0; y < 480; ++y)
+            {
+                for (int x = 0; x < 640; ++x)
+                {
+                    if (img.GetPixel(x, y).ToArgb() != Color.Black.ToArgb() || _black(img, x, y) != 9) continue;
+                    bool far = true;
+                    for (uint i = 0; i < Module1.afo(candidates); ++i)
+                    {
+                        int v = *Module1.afp(candidates, i);
+                        if (distance(x, y, v % 640, v / 640) <= radius) far = false;
+                    }
+                    if (!far) continue;
+                    Module1.bv_push(candidates, y * 640 + x);
+                    using (Graphics g = Graphics.FromImage(img))
+                        g.FillRectangle(Brushes.LightGray, x - 2, y - 2, 5, 5);
+                }
+            }
+        }
+        if (step == 5)
+        {
+            Module1.afs(foundedObject);
+            for (uint i = 0; i < Module1.afo(candidates); ++i)
+            {
+                int v = *Module1.afp(candidates, i);
+                int x = v % 640, y = v / 640;
+                if (WsSizeX > 0 && (x < WsCordX || x >= WsCordX + WsSizeX || y < WsCordY || y >= WsCordY + WsSizeY)) continue;
+                Module1.bv_push(foundedObject, v);
+                using (Graphics g = Graphics.FromImage(img))
+                    g.DrawEllipse(Pens.Red, x - 6, y - 6, 12, 12);
+            }
+        }
+        return img;
+    }
+
     // isIn関数
     private bool _isIn(int x, int y)
     {

@@ -6,8 +6,8 @@ using System.Net.Sockets;
 using System.IO;
 
 /// <summary>
-/// Matches Server, but binds to a fixed network address on port 10101 instead of loopback, and uses
-/// a 128-byte read buffer.
+/// Matches Server, but binds to the address of the PlanServerAddress setting on port 10101 instead of
+/// loopback, and uses a 128-byte read buffer.
 /// </summary>
 class PlanServer
 {
@@ -23,7 +23,7 @@ class PlanServer
 
     public void Start()
     {
-        server = new TcpListener(IPAddress.Parse("10.3.19.20"), 10101);
+        server = new TcpListener(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["PlanServerAddress"]), 10101);
         server.Start();
         client = null;
         textbox.Text = "Waiting";
@@ -57,9 +57,6 @@ class PlanServer
                 throw(new IOException());
             
             bytes = Encoding.ASCII.GetBytes(str);
-            // The final byte is overwritten with NUL, so the last character of str is never sent.
-            // An empty str throws an exception that is not caught here.
-            Array.Clear(bytes, bytes.Length - 1, 1);
             client.GetStream().Write(bytes, 0, bytes.Length);
             client.GetStream().Flush();
             return true;

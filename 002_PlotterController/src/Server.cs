@@ -31,6 +31,8 @@ class Server
     public void Stop()
     {
         server.Stop();
+        if (client != null)
+            client.Close();
         client = null;
         textbox.Text = "Stopped";
     }
@@ -59,10 +61,6 @@ class Server
                 throw(new IOException());
             
             bytes = Encoding.ASCII.GetBytes(str);
-            // The last byte is replaced with NUL, so callers must end the string with a spare
-            // character. An empty string makes Array.Clear throw, and that exception is not an
-            // IOException.
-            Array.Clear(bytes, bytes.Length-1, 1);
             client.GetStream().Write(bytes, 0, bytes.Length);
             client.GetStream().Flush();
             return true;

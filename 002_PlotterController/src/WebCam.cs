@@ -30,6 +30,27 @@ class WebCam
         return true;
     }
 
+    // Also safe when the camera never started.
+    public unsafe void Release()
+    {
+        CvCapture* c = capture;
+        Module1.cvReleaseCapture(&c);
+        capture = null;
+        Module1.cvDestroyWindow("WebCam");
+    }
+
+    // Opens the live window.
+    public void Display()
+    {
+        Module1.cvNamedWindow("WebCam", 1);
+    }
+
+    // Shows the current frame in the live window; fails when the camera was not started.
+    public unsafe void Refresh()
+    {
+        Module1.cvShowImage("WebCam", Module1.cvQueryFrame(capture));
+    }
+
     public unsafe _IplImage* getIplImage()
     {
         return Module1.cvQueryFrame(capture);

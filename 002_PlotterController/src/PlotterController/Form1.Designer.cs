@@ -854,7 +854,7 @@ namespace PlotterController
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(792, 610);
             this.Controls.Add(this.panel_demo);
             this.Controls.Add(this.panel_automod);

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Sockets;
+using System.Configuration;
 
 namespace PlotterController
 {
@@ -92,6 +93,7 @@ namespace PlotterController
         private void button_webcam_stop_Click(object sender, System.EventArgs e)
         {
             webcam.Release();
+            timer_webcam.Enabled = false;
             button_webcam_display.Enabled = false;
             button_webcam_stop.Enabled = false;
             button_webcam_capture.Enabled = false;
@@ -162,7 +164,7 @@ namespace PlotterController
         }
 
 
-        private void timer_sensor_Tick(object sender, EventArgs e)
+        private unsafe void timer_sensor_Tick(object sender, EventArgs e)
         {
             int[] buffer = null;
 
@@ -189,10 +191,10 @@ namespace PlotterController
             {
                 buffer = sensorinfo.GetSensorData();
                 // Indices 2 to 5 of the sensor buffer are compared against 500; any one of them
-                // above 500 raises the collision message. Only a message is shown here, no halt
-                // command is sent from this handler.
+                // above 500 halts the stage and raises the collision message.
                 if (buffer[2] > 500 || buffer[3] > 500 || buffer[4] > 500 || buffer[5] > 500)
                 {
+                    Module1.Robot_HaltAll(robot);
                     MessageBox.Show(this, "Collosion Error -> PlotterStage halted", "Collosion Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
@@ -261,39 +263,39 @@ namespace PlotterController
                 int selectindex = listBox_demo.TopIndex;
                 if (selectindex == 0)
                 {
-                    image = new Bitmap("Demo\\DemoScan01.png");
+                    image = new Bitmap("Demo/DemoScan01.png");
                 }
                 if (selectindex == 1)
                 {
-                    image = new Bitmap("Demo\\DemoScan02.png");
+                    image = new Bitmap("Demo/DemoScan02.png");
                 }
                 if (selectindex == 2)
                 {
-                    image = new Bitmap("Demo\\DemoScan03.png");
+                    image = new Bitmap("Demo/DemoScan03.png");
                 }
                 if (selectindex == 3)
                 {
-                    image = new Bitmap("Demo\\DemoScan04.png");
+                    image = new Bitmap("Demo/DemoScan04.png");
                 }
                 if (selectindex == 4)
                 {
-                    image = new Bitmap("Demo\\DemoDetect01.png");
+                    image = new Bitmap("Demo/DemoDetect01.png");
                 }
                 if (selectindex == 5)
                 {
-                    image = new Bitmap("Demo\\DemoDetect02.png");
+                    image = new Bitmap("Demo/DemoDetect02.png");
                 }
                 if (selectindex == 6)
                 {
-                    image = new Bitmap("Demo\\DemoDetect03.png");
+                    image = new Bitmap("Demo/DemoDetect03.png");
                 }
                 if (selectindex == 7)
                 {
-                    image = new Bitmap("Demo\\DemoDetect04.png");
+                    image = new Bitmap("Demo/DemoDetect04.png");
                 }
                 if (selectindex == 8)
                 {
-                    image = new Bitmap("Demo\\DemoDetect05.png");
+                    image = new Bitmap("Demo/DemoDetect05.png");
                 }
 
                 // If no index matches, the previously held image is shown again and the buttons
@@ -387,7 +389,117 @@ namespace PlotterController
             button_auto_send.Enabled = true;
             autocontrol.AutoDetect();
         }
-    
+
+        private unsafe void button_initialization_Click(object sender, EventArgs e)
+        {
+            robot = Module1.Robot_Create();
+            autocontrol = new AutoControl(robot, objectsearcher, webcam, pictureBox_WebCam);
+
+            connstat = sensorinfo.UsePort(ConfigurationManager.AppSettings["SensorPort"]);
+            if (connstat == ConnStatus.Conn)
+                timer_sensor.Enabled = true;
+            else
+                label_sensorOK.Text = "SENSOR FAILED";
+
+            timer_plotter.Enabled = true;
+            this.ChangeControlEnable(true);
+        }
+
+        // Steps of the PRECISION lists, by step index: the controller's own (mm) and the client's (mm),
+        // and the degrees that both use for R.
+        private static readonly float[] ownSteps = { 10, 50, 100, 250 };
+        private static readonly float[] clientSteps = { 1, 5, 10, 100 };
+        private static readonly float[] degreeSteps = { 1, 5, 15, 30 };
+
+        // Moves a cube one step the negative (-1) or positive (+1) way; R (index 3) steps in degrees.
+        private unsafe void MoveCube(int cube, int way, float[] steps, int step)
+        {
+            if (cube == 3) steps = degreeSteps;
+            Module1.Robot_MoveCube(robot, cube, way * steps[step]);
+        }
+
+        private void button_cubeXdown_Click(object sender, EventArgs e) { MoveCube(0, -1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeXup_Click(object sender, EventArgs e) { MoveCube(0, 1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeYleft_Click(object sender, EventArgs e) { MoveCube(1, -1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeYright_Click(object sender, EventArgs e) { MoveCube(1, 1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeZup_Click(object sender, EventArgs e) { MoveCube(2, -1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeZdown_Click(object sender, EventArgs e) { MoveCube(2, 1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeRleft_Click(object sender, EventArgs e) { MoveCube(3, -1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeRright_Click(object sender, EventArgs e) { MoveCube(3, 1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeGopen_Click(object sender, EventArgs e) { MoveCube(4, -1, ownSteps, listBox_precision.TopIndex); }
+        private void button_cubeGclose_Click(object sender, EventArgs e) { MoveCube(4, 1, ownSteps, listBox_precision.TopIndex); }
+
+        private unsafe void button_cubeXhome_Click(object sender, EventArgs e) { Module1.Robot_HomeCube(robot, 0); }
+        private unsafe void button_cubeYhome_Click(object sender, EventArgs e) { Module1.Robot_HomeCube(robot, 1); }
+        private unsafe void button_cubeZhome_Click(object sender, EventArgs e) { Module1.Robot_HomeCube(robot, 2); }
+        private unsafe void button_cubeRhome_Click(object sender, EventArgs e) { Module1.Robot_HomeCube(robot, 3); }
+        private unsafe void button_cubeGhome_Click(object sender, EventArgs e) { Module1.Robot_HomeCube(robot, 4); }
+
+        private unsafe void button_haltall_Click(object sender, EventArgs e)
+        {
+            Module1.Robot_HaltAll(robot);
+        }
+
+        // What the client sent after its last complete order.
+        private string orders = "";
+
+        // Executes the client's orders (M/W jog, H home, S stop all, G position, EX end); an empty
+        // read means the client closed its link. Either end makes the server ready for the next client.
+        private unsafe void timer_server_Tick(object sender, EventArgs e)
+        {
+            server.Tick();
+            string msg = server.getMSG();
+            if (msg == null) return;
+            if (msg == "")
+            {
+                NextClient();
+                return;
+            }
+            orders += msg;
+            int end;
+            while ((end = orders.IndexOf('$')) >= 0)
+            {
+                string order = orders.Substring(0, end);
+                orders = orders.Substring(end + 1);
+                if (order == "EX")
+                {
+                    NextClient();
+                    return;
+                }
+                if (order.Length < 2) continue;
+                int cube = order[1] - '0';
+                if (order[0] == 'M') MoveCube(cube, -1, clientSteps, order[3] - '0');
+                if (order[0] == 'W') MoveCube(cube, 1, clientSteps, order[3] - '0');
+                if (order[0] == 'H') Module1.Robot_HomeCube(robot, cube);
+                if (order[0] == 'S') Module1.Robot_HaltAll(robot);
+                if (order[0] == 'G') server.sendMSG("G" + cube + "#" + (int)Module1.Robot_GetCubeStatus(robot, cube) + "$");
+            }
+        }
+
+        private void NextClient()
+        {
+            orders = "";
+            server.Stop();
+            server.Start();
+        }
+
+        // Sends the next found object to the planner once it is connected.
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            planserver.Tick();
+            if (counter < objectsearcher.number() && planserver.sendMSG(objectsearcher.getObject(counter) + "$"))
+                counter++;
+        }
+
+        private void button_autosave_Click(object sender, EventArgs e)
+        {
+            if (textBox_autofilename.Text == "")
+            {
+                MessageBox.Show(this, "Please enter a file name", "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            pictureBox_WebCam.Image.Save(textBox_autofilename.Text, System.Drawing.Imaging.ImageFormat.Png);
+        }
     }
 
  
