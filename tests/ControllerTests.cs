@@ -161,32 +161,59 @@ namespace PlotterTests
             {
                 int[] found = Searcher.getObject(i).Split(' ').Select(int.Parse).ToArray();
                 Assert.Equal(i, found[0]);
-                Assert.Single(centres, c => Math.Abs(c.X - found[1]) < 15 && Math.Abs(c.Y - found[2]) < 15);
+                Assert.Single(centres, c => Math.Abs(c.X - found[1]) <= 3 && Math.Abs(c.Y - found[2]) <= 3);
             }
 
             Demo(0, "button_demo_scan_Click", 4);
             Assert.Equal(new[] { 80, 60, 480, 360 }, new[] { Searcher.WsCordX, Searcher.WsCordY, Searcher.WsSizeX, Searcher.WsSizeY });
         }
 
-        [Fact]
-        public void DetectKeepsOnlyTheCandidatesInsideTheLastScannedWorkspace()
+        // The camera sees this picture: a table on dark ground with dark objects on it.
+        static void Camera(Rectangle table, params Rectangle[] objects)
         {
-            Demo(3, "button_demo_scan_Click", 4);
-            Demo(8, "button_demo_detect_Click", 5);
-
-            Assert.Equal(5, Searcher.canNumber());
-            Assert.Equal(3, Searcher.number());
-            Assert.Equal("ERROR", Searcher.getObject(3));
+            string picture = Path.Combine(Path.GetTempPath(), "plotter-camera.png");
+            using (var seen = new Bitmap(640, 480))
+            {
+                using (Graphics g = Graphics.FromImage(seen))
+                {
+                    g.Clear(Color.FromArgb(90, 80, 70));
+                    g.FillRectangle(new SolidBrush(Color.FromArgb(150, 150, 175)), table);
+                    foreach (Rectangle o in objects)
+                        g.FillEllipse(new SolidBrush(Color.FromArgb(40, 40, 40)), o);
+                }
+                seen.Save(picture);
+            }
+            Environment.SetEnvironmentVariable("WEBCAM_PICTURE", picture);
         }
 
         [Fact]
-        public void AutoModeFindsTheCameraObjectsAndSendsThemToThePlanner()
+        public void DetectKeepsOnlyTheCandidatesInsideTheLastScannedWorkspace()
         {
+            // The table reaches beyond the scanned workspace (100,100)-(540,380); one object lies beyond it.
+            Camera(new Rectangle(40, 40, 560, 400), new Rectangle(56, 226, 28, 28), new Rectangle(306, 226, 28, 28));
+            Click(form, "button_initialization_Click");
+            Click(form, "button_webcam_start_Click");
+            Click(form, "button_auto_scan_Click");
+            Demo(3, "button_demo_scan_Click", 4);
+            Click(form, "button_auto_detect_Click");
+
+            Assert.Equal(2, Searcher.canNumber());
+            Assert.Equal(1, Searcher.number());
+            Assert.Equal("ERROR", Searcher.getObject(1));
+        }
+
+        [Fact]
+        public void AutoModeFindsAWideCameraObjectOnceAtItsCentreAndSendsItToThePlanner()
+        {
+            Camera(new Rectangle(100, 80, 440, 320), new Rectangle(270, 190, 60, 60));
             Click(form, "button_initialization_Click");
             Click(form, "button_webcam_start_Click");
             Click(form, "button_auto_scan_Click");
             Click(form, "button_auto_detect_Click");
-            Assert.Equal(3, Searcher.number());
+            Assert.Equal(1, Searcher.number());
+            int[] found = Searcher.getObject(0).Split(' ').Select(int.Parse).ToArray();
+            Assert.InRange(found[1], 297, 303);
+            Assert.InRange(found[2], 217, 223);
 
             Click(form, "button_auto_send_Click");
             try
@@ -198,8 +225,7 @@ namespace PlotterTests
                         Thread.Sleep(50);
                         Click(form, "timer1_Tick");
                     }
-                    string expected = string.Concat(Enumerable.Range(0, 3).Select(i => Searcher.getObject(i) + "$"));
-                    Assert.StartsWith("0 ", expected);
+                    string expected = Searcher.getObject(0) + "$";
                     Assert.Equal(expected, Read(planner.GetStream(), expected.Length));
                 }
             }

@@ -63,8 +63,8 @@ class ObjectSearcher
         return img;
     }
 
-    // Detect demo: 1 brighten, 2 remove what is not the table, 3 black and white, 4 candidates (marked
-    // light gray), 5 the candidates inside the workspace of the last scan are the found objects (marked
+    // Detect demo: 1 brighten, 2 remove what is not the table, 3 black and white, 4 candidates (each
+    // object marked light gray, kept at its centre), 5 the candidates inside the workspace of the last scan are the found objects (marked
     // red).
     public unsafe Bitmap DemoDetect(Bitmap img, int step, string text)
     {
@@ -87,9 +87,9 @@ class ObjectSearcher
                         if (distance(x, y, v % 640, v / 640) <= radius) far = false;
                     }
                     if (!far) continue;
-                    Module1.bv_push(candidates, y * 640 + x);
-                    using (Graphics g = Graphics.FromImage(img))
-                        g.FillRectangle(Brushes.LightGray, x - 2, y - 2, 5, 5);
+                    int sumX = 0, sumY = 0, num = 0;
+                    _mark(img, x, y, ref sumX, ref sumY, ref num);
+                    Module1.bv_push(candidates, sumY / num * 640 + sumX / num);
                 }
             }
         }
@@ -134,6 +134,24 @@ class ObjectSearcher
             // region gives a very deep call stack.
             _remove(img, x + xi, y, xi, yi);
             _remove(img, x, y + yi, xi, yi);
+        }
+    }
+
+    // 候補の物体を再帰的に次々薄い灰色にして，その画素の座標の和と数を数える
+    private void _mark(Bitmap img, int x, int y, ref int sumX, ref int sumY, ref int num)
+    {
+        if (!this._isIn(x, y)) return;
+        Color colorIn = img.GetPixel(x, y); // 走査中の画像
+        if (colorIn.ToArgb() == Color.Black.ToArgb()) //黒だったら
+        {
+            img.SetPixel(x, y, Color.LightGray);
+            sumX += x;
+            sumY += y;
+            ++num;
+            _mark(img, x + 1, y, ref sumX, ref sumY, ref num);
+            _mark(img, x - 1, y, ref sumX, ref sumY, ref num);
+            _mark(img, x, y + 1, ref sumX, ref sumY, ref num);
+            _mark(img, x, y - 1, ref sumX, ref sumY, ref num);
         }
     }
 
