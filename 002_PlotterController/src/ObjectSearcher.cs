@@ -64,8 +64,8 @@ class ObjectSearcher
     }
 
     // Detect demo: 1 brighten, 2 remove what is not the table, 3 black and white, 4 candidates (each
-    // object marked light gray, kept at its centre), 5 the candidates inside the workspace of the last scan are the found objects (marked
-    // red).
+    // object marked light gray, kept at its centre), 5 the candidates inside the workspace of the last
+    // scan are the found objects (marked red).
     public unsafe Bitmap DemoDetect(Bitmap img, int step, string text)
     {
         int radius = 25;
