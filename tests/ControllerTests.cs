@@ -154,6 +154,7 @@ namespace PlotterTests
         [Fact]
         public void DemoDetectWithoutScanFindsEveryObjectAndDemoScanFindsTheTable()
         {
+            Assert.Equal("ERROR", Searcher.getObject(0));
             Demo(8, "button_demo_detect_Click", 5);
             var centres = new[] { new Point(140, 110), new Point(500, 110), new Point(320, 240), new Point(140, 370), new Point(500, 370) };
             Assert.Equal(5, Searcher.number());
@@ -216,6 +217,7 @@ namespace PlotterTests
             Assert.InRange(found[2], 217, 223);
 
             Click(form, "button_auto_send_Click");
+            Assert.False(Get<Button>("button_auto_send").Enabled);
             try
             {
                 using (var planner = new TcpClient("127.0.0.1", 10101))

@@ -316,7 +316,7 @@ class ObjectSearcher
     {
         // The uint cast turns negative i into a huge value, so negative indices fail the same
         // check as ones past the end.
-        if ((uint)i > Module1.afo(foundedObject) - 1) return "ERROR";
+        if ((uint)i >= Module1.afo(foundedObject)) return "ERROR";
         return i.ToString() + " " + Module1.aed(*(int*)Module1.afp(foundedObject, (uint)i));
     }
 

@@ -32,6 +32,8 @@ class PlanServer
     public void Stop()
     {
         server.Stop();
+        if (client != null)
+            client.Close();
         // Unlike Server.Stop, this does not update the text box, which keeps its last status.
         client = null;
     }

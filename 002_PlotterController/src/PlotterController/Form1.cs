@@ -141,6 +141,7 @@ namespace PlotterController
             }
             catch (SocketException se)
             {
+                MessageBox.Show(this, "Server could not be started: " + se.Message, "Server Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -159,8 +160,16 @@ namespace PlotterController
         //Start the PlanServer
         private void button_auto_send_Click(object sender, System.EventArgs e)
         {
-            planserver.Start();          
-            timer_server2.Enabled = true;
+            try
+            {
+                planserver.Start();          
+                timer_server2.Enabled = true;
+                button_auto_send.Enabled = false;
+            }
+            catch (SocketException se)
+            {
+                MessageBox.Show(this, "PlanServer could not be started: " + se.Message, "Server Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
 
@@ -307,6 +316,7 @@ namespace PlotterController
             }
             catch (Exception err)
             {
+                MessageBox.Show(this, "Demo picture could not be loaded: " + err.Message, "Demo Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -385,9 +395,16 @@ namespace PlotterController
 
         private void button_auto_detect_Click(object sender, EventArgs e)
         {
-            button_auto_detect.Enabled = false;
-            button_auto_send.Enabled = true;
-            autocontrol.AutoDetect();
+            try
+            {
+                autocontrol.AutoDetect();
+                button_auto_detect.Enabled = false;
+                button_auto_send.Enabled = true;
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(this, "WebCamera is not connected", "WebCam Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private unsafe void button_initialization_Click(object sender, EventArgs e)
