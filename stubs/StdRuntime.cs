@@ -1,11 +1,11 @@
-// Stand-in for the C++ runtime that the converted code calls: std::vector<int> as std.bv, kept on the
-// unmanaged heap (clear, size, element, append, allocation), and sqrt.
+// Stand-in for the C++ runtime that the converted code calls: std::vector<int> (std.vector), kept on the
+// unmanaged heap (clear, size, element, push_back, allocation), and sqrt.
 using System;
 using System.Runtime.InteropServices;
 
 namespace std
 {
-    unsafe struct bv
+    unsafe struct vector
     {
         public int* data;
         public uint size;
@@ -15,16 +15,16 @@ namespace std
 
 static unsafe partial class Module1
 {
-    public static std.bv* bv_alloc()
+    public static std.vector* vector_alloc()
     {
-        std.bv* v = (std.bv*)Marshal.AllocHGlobal(sizeof(std.bv));
+        std.vector* v = (std.vector*)Marshal.AllocHGlobal(sizeof(std.vector));
         v->data = null;
         v->size = 0;
         v->capacity = 0;
         return v;
     }
 
-    public static void bv_push(std.bv* v, int value)
+    public static void vector_push_back(std.vector* v, int value)
     {
         if (v->size == v->capacity)
         {
@@ -35,20 +35,18 @@ static unsafe partial class Module1
         v->data[v->size++] = value;
     }
 
-    // clear
-    public static void afs(std.bv* v)
+    public static void vector_clear(std.vector* v)
     {
         v->size = 0;
     }
 
-    // size
-    public static uint afo(std.bv* v)
+    public static uint vector_size(std.vector* v)
     {
         return v->size;
     }
 
     // address of element i
-    public static int* afp(std.bv* v, uint i)
+    public static int* vector_at(std.vector* v, uint i)
     {
         return v->data + i;
     }

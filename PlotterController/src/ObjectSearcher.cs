@@ -11,8 +11,8 @@ class ObjectSearcher
     unsafe static sbyte* detect_filename = null;
     unsafe static sbyte* file_config = null;
 
-    unsafe std.bv* foundedObject; //発見したオブジェクト
-    unsafe std.bv* candidates; //候補値
+    unsafe std.vector* foundedObject; //発見したオブジェクト
+    unsafe std.vector* candidates; //候補値
 
     // デモ配置HPの絶対値
     unsafe int* demobound = null;
@@ -28,8 +28,8 @@ class ObjectSearcher
 
     public unsafe ObjectSearcher()
     {
-        candidates = Module1.bv_alloc();
-        foundedObject = Module1.bv_alloc();
+        candidates = Module1.vector_alloc();
+        foundedObject = Module1.vector_alloc();
     }
 
     // Scan demo: 1 brighten, 2 remove what is not the table, 3 the box around what remains is the
@@ -81,27 +81,27 @@ class ObjectSearcher
                 {
                     if (img.GetPixel(x, y).ToArgb() != Color.Black.ToArgb() || _black(img, x, y) != 9) continue;
                     bool far = true;
-                    for (uint i = 0; i < Module1.afo(candidates); ++i)
+                    for (uint i = 0; i < Module1.vector_size(candidates); ++i)
                     {
-                        int v = *Module1.afp(candidates, i);
+                        int v = *Module1.vector_at(candidates, i);
                         if (distance(x, y, v % 640, v / 640) <= radius) far = false;
                     }
                     if (!far) continue;
                     int sumX = 0, sumY = 0, num = 0;
                     _mark(img, x, y, ref sumX, ref sumY, ref num);
-                    Module1.bv_push(candidates, sumY / num * 640 + sumX / num);
+                    Module1.vector_push_back(candidates, sumY / num * 640 + sumX / num);
                 }
             }
         }
         if (step == 5)
         {
-            Module1.afs(foundedObject);
-            for (uint i = 0; i < Module1.afo(candidates); ++i)
+            Module1.vector_clear(foundedObject);
+            for (uint i = 0; i < Module1.vector_size(candidates); ++i)
             {
-                int v = *Module1.afp(candidates, i);
+                int v = *Module1.vector_at(candidates, i);
                 int x = v % 640, y = v / 640;
                 if (WsSizeX > 0 && (x < WsCordX || x >= WsCordX + WsSizeX || y < WsCordY || y >= WsCordY + WsSizeY)) continue;
-                Module1.bv_push(foundedObject, v);
+                Module1.vector_push_back(foundedObject, v);
                 using (Graphics g = Graphics.FromImage(img))
                     g.DrawEllipse(Pens.Red, x - 6, y - 6, 12, 12);
             }
@@ -297,31 +297,31 @@ class ObjectSearcher
 
     public unsafe void Clear()
     {
-        Module1.afs(candidates);
-        Module1.afs(foundedObject);
+        Module1.vector_clear(candidates);
+        Module1.vector_clear(foundedObject);
     }
 
     public unsafe bool isValid()
     {
-        if (Module1.afo(foundedObject) == 0) return false;
+        if (Module1.vector_size(foundedObject) == 0) return false;
         else return true;
     }
 
     public unsafe int canNumber()
     {
-        return (int)Module1.afo(candidates);
+        return (int)Module1.vector_size(candidates);
     }
 
     public unsafe string getObject(int i)//i番目の文字列を返す
     {
         // The uint cast turns negative i into a huge value, so negative indices fail the same
         // check as ones past the end.
-        if ((uint)i >= Module1.afo(foundedObject)) return "ERROR";
-        return i.ToString() + " " + Module1.aed(*(int*)Module1.afp(foundedObject, (uint)i));
+        if ((uint)i >= Module1.vector_size(foundedObject)) return "ERROR";
+        return i.ToString() + " " + Module1.PositionToString(*Module1.vector_at(foundedObject, (uint)i));
     }
 
     public unsafe int number()
     {
-        return (int)Module1.afo(foundedObject);
+        return (int)Module1.vector_size(foundedObject);
     }
 }

@@ -48,7 +48,7 @@ static unsafe partial class Module1
     }
 
     // A position stored as y * 640 + x, given as "x y".
-    public static string aed(int v)
+    public static string PositionToString(int v)
     {
         return (v % 640).ToString() + " " + (v / 640).ToString();
     }
