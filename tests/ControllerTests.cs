@@ -225,7 +225,7 @@ namespace PlotterTests
                     for (int i = 0; i < 4; i++)
                     {
                         Thread.Sleep(50);
-                        Click(form, "timer1_Tick");
+                        Click(form, "timer_server2_Tick");
                     }
                     string expected = Searcher.getObject(0) + "$";
                     Assert.Equal(expected, Read(planner.GetStream(), expected.Length));

@@ -845,7 +845,7 @@ namespace PlotterController
             // timer_server2
             // 
             this.timer_server2.Interval = 10;
-            this.timer_server2.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer_server2.Tick += new System.EventHandler(this.timer_server2_Tick);
             // 
             // timer_sensor
             // 

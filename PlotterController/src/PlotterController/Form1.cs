@@ -501,7 +501,7 @@ namespace PlotterController
         }
 
         // Sends the next found object to the planner once it is connected.
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timer_server2_Tick(object sender, EventArgs e)
         {
             planserver.Tick();
             if (counter < objectsearcher.number() && planserver.sendMSG(objectsearcher.getObject(counter) + "$"))
