@@ -207,7 +207,6 @@ class ObjectSearcher
     //ワークスペース以外の場所は除去してしまう
     private void Remove(Bitmap img)
     {
-        int radius = 25;
         //四隅がワークスペースかどうかを判断して，そうでなかったらその周囲を削除の対象とする
         var clrLeftUp = img.GetPixel(0, 0);
         // Corner pixels act as seeds, and each fill moves inward from its own corner, hence the

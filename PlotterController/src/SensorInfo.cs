@@ -145,7 +145,6 @@ class SensorInfo
 
     public ConnStatus UsePort(string port)
     {
-        UnauthorizedAccessException access_error = null;
         //ユーザーが手動でCOMポートを開く処理
         try
         {
@@ -164,7 +163,6 @@ class SensorInfo
         }
         catch (UnauthorizedAccessException tmp_error)
         {
-            access_error = tmp_error;
             connstat = ConnStatus.Error;
             inputstat = InputStatus.No_Input;
         }

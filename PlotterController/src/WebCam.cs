@@ -15,14 +15,12 @@ class WebCam
 
     public unsafe bool Start()
     {
-        Exception webcam_exception = null;//ハンドルしていた例外が投げられた場合
         try
         {
-            capture = Module1.cvCreateCameraCapture((int)0);
+            capture = Module1.cvCreateCameraCapture(0);
         }
         catch (Exception e)
         {
-            webcam_exception = e;
             // A failed start leaves capture null, and the frame methods still pass it to
             // cvQueryFrame.
             return false;

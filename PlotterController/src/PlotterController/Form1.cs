@@ -115,8 +115,6 @@ namespace PlotterController
 
         private void button_webcam_capture_Click(object sender, System.EventArgs e)
         {
-            Bitmap b = null;
-            b = new Bitmap(640, 480, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             // The captured image replaces the shared image field, which the demo and detect steps
             // read later.
             image = webcam.getImage();
